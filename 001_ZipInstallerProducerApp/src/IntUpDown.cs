@@ -40,9 +40,9 @@ namespace ZipInstallerProducer.App {
                 base.Minimum = (decimal)value;
             }
         }
-        /// <summary>
-        /// Never called by the constructor, so right alignment is not applied.
-        /// </summary>
+        public IntUpDown() {
+            this.InitializeComponent();
+        }
         private void InitializeComponent() {
             ((ISupportInitialize)(this)).BeginInit();
             this.SuspendLayout();
