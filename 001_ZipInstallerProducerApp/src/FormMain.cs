@@ -213,11 +213,23 @@ namespace ZipInstallerProducer.App
                 this.codePageIntUpDown.Value = this.Setting.Encoding.CodePage;
             }
         }
+
         private ZipFolderNode SelectedFolder()
         {
             var folder = this.SelectedZipNode as ZipFolderNode;
             if (folder == null) { this.ShowStatus(FormMain_Custom.ErrorMessageFolderNotSelected); }
             return folder;
+        }
+
+        /// <summary>
+        /// The selected tree node unless it is the root, which stands for the archive itself.
+        /// </summary>
+        private TreeNode SelectedFolderOrFile()
+        {
+            var treeNode = this.treeView.SelectedNode;
+            if (treeNode != null && treeNode.Parent != null) { return treeNode; }
+            this.ShowStatus(FormMain_Custom.ErrorMessageFolderOrFileNotSelected);
+            return null;
         }
 
         /// <summary>
@@ -404,23 +416,15 @@ namespace ZipInstallerProducer.App
 
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var treeNode = this.treeView.SelectedNode;
-            if (treeNode == null || treeNode.Parent == null)
-            {
-                this.ShowStatus(FormMain_Custom.ErrorMessageFolderOrFileNotSelected);
-                return;
-            }
+            var treeNode = this.SelectedFolderOrFile();
+            if (treeNode == null) { return; }
             treeNode.BeginEdit();
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var treeNode = this.treeView.SelectedNode;
-            if (treeNode == null || treeNode.Parent == null)
-            {
-                this.ShowStatus(FormMain_Custom.ErrorMessageFolderOrFileNotSelected);
-                return;
-            }
+            var treeNode = this.SelectedFolderOrFile();
+            if (treeNode == null) { return; }
             RemoveNode(treeNode);
             this.BuildTree((ZipTreeNode)treeNode.Parent.Tag);
             this.Changed = true;
