@@ -98,8 +98,10 @@ namespace ZipInstallerProducer.App
                 }
 
                 // Uri escapes spaces and non-ASCII as %XX and uses '/', so decode and switch
-                // separators; e.g. base C:\a\ and C:\a\my dir\x.txt give my dir\x.txt.
-                return HttpUtility.UrlDecode(new Uri(f).MakeRelativeUri(new Uri(path)).ToString()).Replace('/', Path.DirectorySeparatorChar);
+                // separators; e.g. base C:\a\ and C:\a\my dir\x.txt give my dir\x.txt. A file
+                // on another drive comes back as an absolute URI and keeps its absolute path.
+                var uri = new Uri(f).MakeRelativeUri(new Uri(path));
+                return uri.IsAbsoluteUri ? path : Uri.UnescapeDataString(uri.ToString()).Replace('/', Path.DirectorySeparatorChar);
             }
             catch
             {

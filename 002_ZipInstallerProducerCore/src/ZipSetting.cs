@@ -37,7 +37,7 @@ namespace ZipInstallerProducer.Core
             XmlComment commentNode = (XmlComment)doc.SelectSingleNode("comment()");
             // Rejects scripts without the marker comment written by Save, so only files in this
             // layout are parsed.
-            if (commentNode.Value != XML_COMMENT) throw new Exception("このアプリケーションが生成したXMLではありません。");
+            if (commentNode == null || commentNode.Value != XML_COMMENT) throw new Exception("このアプリケーションが生成したXMLではありません。");
 
             XmlElement zipNode = (XmlElement)doc.SelectSingleNode("project/target/zip");
             setting.TargetPath = zipNode.Attributes["destfile"].Value;
@@ -87,8 +87,9 @@ namespace ZipInstallerProducer.Core
         /// </summary>
         public void Save(string path)
         {
+            string oldBaseFolder = BaseFolder;
             BaseFolder = Path.GetDirectoryName(path);
-            ConvertToRelativePath();
+            ConvertToRelativePath(oldBaseFolder);
 
             XmlDocument xml = new XmlDocument();
             xml.AppendChild(xml.CreateXmlDeclaration("1.0", "utf-8", null));
@@ -186,30 +187,31 @@ namespace ZipInstallerProducer.Core
         /// <summary>
         /// BaseFolder からの相対パスに変換する
         /// </summary>
+        /// <param name="oldBaseFolder">相対パスの基準だったフォルダ</param>
         /// <returns>もとより変化があるならtrue</returns>
-        public bool ConvertToRelativePath()
+        public bool ConvertToRelativePath(string oldBaseFolder = null)
         {
             bool changed = false;
-            string relativePath = ConvertToRelativePath(TargetPath, BaseFolder);
+            string relativePath = ConvertToRelativePath(TargetPath, BaseFolder, oldBaseFolder);
             if (TargetPath != relativePath)
             {
                 TargetPath = relativePath;
                 changed = true;
             }
-            changed |= ConvertToRelativePathSub(ZipRoot);
+            changed |= ConvertToRelativePathSub(ZipRoot, oldBaseFolder);
             return changed;
         }
-        private bool ConvertToRelativePathSub(ZipFolderNode folderNode)
+        private bool ConvertToRelativePathSub(ZipFolderNode folderNode, string oldBaseFolder)
         {
             bool changed = false;
 
             foreach (var node in folderNode.SubFolderNodes)
             {
-                changed |= ConvertToRelativePathSub(node);
+                changed |= ConvertToRelativePathSub(node, oldBaseFolder);
             }
             foreach (var node in folderNode.FileNodes)
             {
-                var relativePath = ConvertToRelativePath(node.RealPath, BaseFolder);
+                var relativePath = ConvertToRelativePath(node.RealPath, BaseFolder, oldBaseFolder);
                 if (node.RealPath != relativePath)
                 {
                     node.RealPath = relativePath;
@@ -220,16 +222,20 @@ namespace ZipInstallerProducer.Core
         }
 
         /// <summary>
-        /// 相対パスに変換する。できなかったら入力のままを返す。
+        /// 相対パスに変換する。できなかったら入力のまま（oldBaseFolder からの相対パスは絶対パスにして）返す。
         /// </summary>
         /// <param name="path">変換元パス</param>
         /// <param name="baseFolder">基準フォルダ</param>
+        /// <param name="oldBaseFolder">相対パスの基準だったフォルダ</param>
         /// <returns></returns>
-        private static string ConvertToRelativePath(string path, string baseFolder)
+        private static string ConvertToRelativePath(string path, string baseFolder, string oldBaseFolder)
         {
             string relativePath;
             try
             {
+                // A path relative to the old base folder is made absolute first, so it still names
+                // the same file from the new one.
+                if (!string.IsNullOrEmpty(path)) path = Path.Combine(oldBaseFolder ?? string.Empty, path);
                 // The base needs a trailing separator, or MakeRelativeUri treats its last segment
                 // as a file and the result drops a level.
                 var baseUri = baseFolder;
@@ -237,8 +243,9 @@ namespace ZipInstallerProducer.Core
                     baseUri += Path.DirectorySeparatorChar;
                 var uri = new Uri(baseUri).MakeRelativeUri(new Uri(path));
                 // MakeRelativeUri escapes characters such as spaces as %20 and uses '/', so both
-                // are undone to get a file system path.
-                relativePath = HttpUtility.UrlDecode(uri.ToString()).Replace('/', Path.DirectorySeparatorChar);
+                // are undone to get a file system path; a file on another drive comes back as an
+                // absolute URI and keeps its absolute path.
+                relativePath = uri.IsAbsoluteUri ? path : Uri.UnescapeDataString(uri.ToString()).Replace('/', Path.DirectorySeparatorChar);
             }
             catch
             {

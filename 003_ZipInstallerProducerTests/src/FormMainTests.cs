@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZipInstallerProducer.App;
@@ -59,6 +60,14 @@ namespace ZipInstallerProducer.Tests
                 Assert.Equal(Sample.SavedTree, Sample.Dump(ZipSetting.Load(path).ZipRoot));
                 Assert.Equal("copy.xml", form.Text);
             }
+        }
+
+        [Fact]
+        public void TheFileButtonKeepsAPlusInTheRelativePath()
+        {
+            var convert = typeof(OpenFileButton).GetMethod("ConvertToRelativePath", BindingFlags.NonPublic | BindingFlags.Static);
+            var folder = Path.GetTempPath();
+            Assert.Equal(Path.Combine("a+b", "c+d.txt"), convert.Invoke(null, new object[] { Path.Combine(folder, "a+b", "c+d.txt"), folder }));
         }
 
         [Fact]

@@ -24,6 +24,26 @@ namespace ZipInstallerProducer.Tests
         }
 
         [Fact]
+        public void SaveKeepsEachSourceOnItsFile()
+        {
+            var sample = new Sample();
+            var setting = sample.Save();
+            File.WriteAllText(sample.Source("a+b.txt"), "plus");
+            setting.ZipRoot.FileNodes.Add(new ZipFileNode("a+b.txt", sample.Source("a+b.txt")));
+            var copyPath = Path.Combine(sample.Folder, "copy", "script.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(copyPath));
+            setting.Save(copyPath);
+            ZipSetting.Load(copyPath).CreateZip();
+            Assert.True(File.Exists(Path.Combine(sample.Folder, "out", "setup.zip")));
+
+            var share = new ZipSetting();
+            share.TargetPath = "setup.zip";
+            share.ZipRoot.FileNodes.Add(new ZipFileNode("share.txt", @"\\server\share\share.txt"));
+            share.Save(sample.ScriptPath);
+            Assert.Equal(@"share.txt=\\server\share\share.txt", Sample.Dump(share.ZipRoot));
+        }
+
+        [Fact]
         public void LoadRefusesXmlWithoutTheMarkerComment()
         {
             var sample = new Sample();
