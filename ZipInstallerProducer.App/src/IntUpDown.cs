@@ -15,7 +15,7 @@ namespace ZipInstallerProducer.App {
                 return (Int32)base.Value;
             }
             set {
-                base.Value = (decimal)value;
+                base.Value = value;
             }
         }
         [Description("整数値のアップダウン コントロールの最大値を示します。")]
@@ -27,7 +27,7 @@ namespace ZipInstallerProducer.App {
             set {
                 // Setting Maximum below the current Minimum lets the base control move Minimum to
                 // match.
-                base.Maximum = (decimal)value;
+                base.Maximum = value;
             }
         }
         [Description("整数値のアップダウン コントロールの最小値を示します。")]
@@ -37,7 +37,7 @@ namespace ZipInstallerProducer.App {
                 return (Int32)base.Minimum;
             }
             set {
-                base.Minimum = (decimal)value;
+                base.Minimum = value;
             }
         }
         public IntUpDown() {
