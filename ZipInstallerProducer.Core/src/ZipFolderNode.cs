@@ -20,12 +20,12 @@ namespace ZipInstallerProducer.Core
         {
             get
             {
-                List<ZipFolderNode> array = new List<ZipFolderNode>(SubFolderNodes);
-                array.Sort(delegate(ZipFolderNode x, ZipFolderNode y)
+                List<ZipFolderNode> sorted = new List<ZipFolderNode>(SubFolderNodes);
+                sorted.Sort(delegate(ZipFolderNode x, ZipFolderNode y)
                 {
                     return x.Name.CompareTo(y.Name);
                 });
-                return array;
+                return sorted;
             }
         }
 
@@ -33,12 +33,12 @@ namespace ZipInstallerProducer.Core
         {
             get
             {
-                List<ZipFileNode> array = new List<ZipFileNode>(FileNodes);
-                array.Sort(delegate(ZipFileNode x, ZipFileNode y)
+                List<ZipFileNode> sorted = new List<ZipFileNode>(FileNodes);
+                sorted.Sort(delegate(ZipFileNode x, ZipFileNode y)
                 {
                     return x.Name.CompareTo(y.Name);
                 });
-                return array;
+                return sorted;
             }
         }
 
