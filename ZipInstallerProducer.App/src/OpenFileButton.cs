@@ -62,16 +62,16 @@ namespace ZipInstallerProducer.App
             // A null BaseFolder throws here and the text is returned unchanged.
             try
             {
-                var f = baseFolder;
+                var baseUri = baseFolder;
                 // Without a trailing separator the Uri treats the last folder as a file and
                 // resolves against its parent.
-                if (!f.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                if (!baseUri.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    f += Path.DirectorySeparatorChar;
+                    baseUri += Path.DirectorySeparatorChar;
                 }
                 // If path is already absolute the base is ignored and path comes back as a local
                 // path.
-                return new Uri(new Uri(f), path).LocalPath;
+                return new Uri(new Uri(baseUri), path).LocalPath;
             }
             catch
             {
@@ -91,16 +91,16 @@ namespace ZipInstallerProducer.App
             // chosen.
             try
             {
-                var f = baseFolder;
-                if (!f.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                var baseUri = baseFolder;
+                if (!baseUri.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    f += Path.DirectorySeparatorChar;
+                    baseUri += Path.DirectorySeparatorChar;
                 }
 
                 // Uri escapes spaces and non-ASCII as %XX and uses '/', so decode and switch
                 // separators; e.g. base C:\a\ and C:\a\my dir\x.txt give my dir\x.txt. A file
                 // on another drive comes back as an absolute URI and keeps its absolute path.
-                var uri = new Uri(f).MakeRelativeUri(new Uri(path));
+                var uri = new Uri(baseUri).MakeRelativeUri(new Uri(path));
                 return uri.IsAbsoluteUri ? path : Uri.UnescapeDataString(uri.ToString()).Replace('/', Path.DirectorySeparatorChar);
             }
             catch
