@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Web;
 using System.Windows.Forms;
 
 namespace ZipInstallerProducer.App
