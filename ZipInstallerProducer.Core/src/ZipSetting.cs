@@ -151,7 +151,7 @@ namespace ZipInstallerProducer.Core
             // without it.
             if (string.IsNullOrEmpty(BaseFolder) || string.IsNullOrEmpty(TargetPath))
             {
-                throw new Exception(ZipInstallerProducer.Core.ZipSetting_Custom.ErrorMessageTargetPathNotSet);
+                throw new Exception(ZipSetting_Custom.ErrorMessageTargetPathNotSet);
             }
 
             using (Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(Encoding))
